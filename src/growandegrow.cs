@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public partial class growandegrow : MonoBehaviour
+{
+    /// <summary>
+    /// Steps of 0.05 per call; repeated Shrink can drive the scale to zero and then negative,
+    /// mirroring the object.
+    /// </summary>
+    public void Grow()
+    {
+        var x = Item.GetComponent<Transform>().transform;
+        x.localScale += new Vector3(0.05f,0.05f,0.05f);
+    }
+    public void Shrink()
+    {
+        var x = Item.GetComponent<Transform>().transform;
+        x.localScale += new Vector3(-0.05f,-0.05f,-0.05f);
+    }
+
+}
