@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class ButtonDown : MonoBehaviour
 {
+    public bool Button_DownY, Button_DownX, Button_DownZ, Button_DownDragAround, Button_DownUpAndDown;
+    public bool Button_down, Button_DownUp, Button_downGrow, Button_Downshrink;
+
     /// <summary>
     /// Each handler sets exactly one mode flag true and clears the other eight, so at most one mode
     /// is active; a new flag must be cleared in every handler here.

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CameraScript : MonoBehaviour
 {
+    public WebCamTexture backCamera;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Disable : MonoBehaviour
 {
+    public GameObject down, Grow, Shrink, up, by, bx, Drag1, Drag2, bz, Renable, DisableButton;
+
     /// <summary>
     /// Hides every mode button and leaves only Renable visible, so the user always has a way back.
     /// </summary>

@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class MOTOOR : MonoBehaviour
 {
+    public float moveSpeed, drag, terminalRotationSpeed, boostSpeed;
+    public VIruta moveJoystick;
+    public GameObject joy;
+    private Rigidbody controller;
+    private ButtonDown buttondown;
+
     /// <summary>
     /// Defaults set in the constructor act as initial values before Unity applies any values
     /// serialized in the Inspector.

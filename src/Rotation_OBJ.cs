@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Rotation_OBJ : MonoBehaviour
 {
+    public float rs;
+
     public Rotation_OBJ()
     {
         rs = 10.0f;

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class SWIPERNOSWIPEINGMAN : MonoBehaviour
 {
+    public float sensitivity;
+    private Vector3 rotation, mouseRef, mouseOffset;
+    private bool isRotating;
+    private ButtonDown buttondown;
+
     public SWIPERNOSWIPEINGMAN()
     {
         sensitivity = 0.05f;

@@ -1,8 +1,11 @@
 using UnityEngine;
 
 
-public partial class VIruta : MonoBehaviour
+public partial class VIruta : MonoBehaviour, UnityEngine.EventSystems.IDragHandler, UnityEngine.EventSystems.IPointerDownHandler, UnityEngine.EventSystems.IPointerUpHandler
 {
+    private UnityEngine.UI.Image bgImg, joystickImg;
+    public Vector3 InputDirection { get; set; }
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class growandegrow : MonoBehaviour
 {
+    public GameObject Item;
+
     /// <summary>
     /// Steps of 0.05 per call; repeated Shrink can drive the scale to zero and then negative,
     /// mirroring the object.

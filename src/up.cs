@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class up : MonoBehaviour
 {
+    public GameObject tink;
+    private ButtonDown buttondown;
+
 	void Start()
     {
         buttondown = GameObject.Find("Buttonmanager").GetComponent<ButtonDown>();
