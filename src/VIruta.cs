@@ -18,10 +18,9 @@ public partial class VIruta : MonoBehaviour, UnityEngine.EventSystems.IDragHandl
         Vector2 pos = Vector2.zero;
         if (UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(bgImg.rectTransform, ped.position, ped.enterEventCamera, out pos))
         {
-            // Both axes are divided by the width, so a non-square background skews the vertical
-            // range.
+            // Each axis is divided by its own size, the width or the height.
             pos.x = (pos.x / bgImg.rectTransform.sizeDelta.x);
-            pos.y = (pos.y / bgImg.rectTransform.sizeDelta.x);
+            pos.y = (pos.y / bgImg.rectTransform.sizeDelta.y);
             // Maps the 0 to 1 span into -1 to 1 depending on pivot; with pivot 0, pos 0.75 gives
             // 0.5, and pivot 1 shifts the negative range the same way.
             float x = (bgImg.rectTransform.pivot.x == 1) ? pos.x * 2 + 1 : pos.x * 2 - 1;
