@@ -141,8 +141,10 @@ public class Scene
             + $" | spinner rotation {F(Spinner.transform.eulerAngles)}"
             + $" | joystick {(Joystick.activeSelf ? "shown" : "hidden")} direction {F(Joystick.GetComponent<VIruta>().InputDirection)} knob {F(Knob.GetComponent<RectTransform>().anchoredPosition)}"
             + $" | camera {(playing ? "playing" : "stopped")} | background {F(Background.transform.localScale)}"
-            + $" | buttons {string.Join(" ", ButtonNames.Where(name => GameObject.Find(name) != null))}";
+            + $" | buttons {ShownButtons()}";
     }
+
+    public static string ShownButtons() => string.Join(" ", ButtonNames.Where(name => GameObject.Find(name) != null));
 
     private static void SendToActive(string methodName)
     {

@@ -21,8 +21,6 @@ public class JobTests
         return scene;
     }
 
-    private static string ShownButtons() => string.Join(" ", Scene.ButtonNames.Where(name => GameObject.Find(name) != null));
-
     [Fact]
     public void EachModeButtonClearsTheOtherEightFlags()
     {
@@ -137,9 +135,9 @@ public class JobTests
     public void DisableAllHidesTheButtonsAndRenableShowsThem()
     {
         Play("click DisableAll");
-        Assert.Equal("Renable", ShownButtons());
+        Assert.Equal("Renable", Scene.ShownButtons());
         Play("click DisableAll", "click RenableButton");
-        Assert.Equal("down Grow Shrink up by bx Drag1 Drag2 bz DisableButton", ShownButtons());
+        Assert.Equal("down Grow Shrink up by bx Drag1 Drag2 bz DisableButton", Scene.ShownButtons());
     }
 
     [Fact]
