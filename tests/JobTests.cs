@@ -158,7 +158,10 @@ public class JobTests
     public void BackgroundFillsTheScreen()
     {
         Scene scene = new Scene(640, 480);
+        // The device turns between the scene's load and its first frame.
+        Screen.width = 480;
+        Screen.height = 640;
         scene.Start();
-        Assert.Equal(new Vector3(640f, 480f, 0f), scene.Background.transform.localScale);
+        Assert.Equal(new Vector3(480f, 640f, 0f), scene.Background.transform.localScale);
     }
 }
