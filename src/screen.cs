@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class screen : MonoBehaviour
 {
-    private int u, x;
+    private int width, height;
 
     /// <summary>
     /// Reads the screen size when the object starts and uses these pixel sizes as the local scale,
@@ -11,9 +11,9 @@ public partial class screen : MonoBehaviour
     /// </summary>
     void Start()
     {
-        u = Screen.width;
-        x = Screen.height;
-        transform.localScale = new Vector2(u,x);
+        width = Screen.width;
+        height = Screen.height;
+        transform.localScale = new Vector2(width,height);
     }
     void Update()
     {
