@@ -1,22 +1,24 @@
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 
-public partial class VIruta : MonoBehaviour, UnityEngine.EventSystems.IDragHandler, UnityEngine.EventSystems.IPointerDownHandler, UnityEngine.EventSystems.IPointerUpHandler
+public partial class VIruta : MonoBehaviour, IDragHandler, IPointerDownHandler, IPointerUpHandler
 {
-    private UnityEngine.UI.Image bgImg, joystickImg;
+    private Image bgImg, joystickImg;
     public Vector3 InputDirection { get; set; }
 
     // Start is called before the first frame update
     void Start()
     {
-        bgImg = GetComponent<UnityEngine.UI.Image>();
-        joystickImg = transform.GetChild(0).GetComponent<UnityEngine.UI.Image>();
+        bgImg = GetComponent<Image>();
+        joystickImg = transform.GetChild(0).GetComponent<Image>();
         InputDirection = Vector3.zero;
     }
-    public virtual void OnDrag(UnityEngine.EventSystems.PointerEventData ped)
+    public virtual void OnDrag(PointerEventData ped)
     {
         Vector2 pos = Vector2.zero;
-        if (UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(bgImg.rectTransform, ped.position, ped.enterEventCamera, out pos))
+        if (RectTransformUtility.ScreenPointToLocalPointInRectangle(bgImg.rectTransform, ped.position, ped.enterEventCamera, out pos))
         {
             // Each axis is divided by its own size, the width or the height.
             pos.x = (pos.x / bgImg.rectTransform.sizeDelta.x);
@@ -33,14 +35,14 @@ public partial class VIruta : MonoBehaviour, UnityEngine.EventSystems.IDragHandl
             joystickImg.rectTransform.anchoredPosition = new Vector3(InputDirection.x * (bgImg.rectTransform.sizeDelta.x / 3), InputDirection.z * (bgImg.rectTransform.sizeDelta.y / 3));
         }
     }
-    public virtual void OnPointerDown(UnityEngine.EventSystems.PointerEventData ped)
+    public virtual void OnPointerDown(PointerEventData ped)
     {
 
         // Treating the press as a drag lets a tap register a direction immediately.
         OnDrag(ped);
     }
 
-    public virtual void OnPointerUp(UnityEngine.EventSystems.PointerEventData ped)
+    public virtual void OnPointerUp(PointerEventData ped)
     {
         // Zeroing on release lets MOTOOR fall back to keyboard input and recentres the knob.
         InputDirection = Vector3.zero;
