@@ -10,13 +10,11 @@ public partial class growandegrow : MonoBehaviour
     /// </summary>
     public void Grow()
     {
-        var x = Item.GetComponent<Transform>().transform;
-        x.localScale += new Vector3(0.05f,0.05f,0.05f);
+        Item.transform.localScale += new Vector3(0.05f,0.05f,0.05f);
     }
     public void Shrink()
     {
-        var x = Item.GetComponent<Transform>().transform;
-        x.localScale += new Vector3(-0.05f,-0.05f,-0.05f);
+        Item.transform.localScale += new Vector3(-0.05f,-0.05f,-0.05f);
     }
 
 }
